@@ -1,0 +1,31 @@
+namespace CallLongRunningComponents {
+    public class Settings : global::System.Configuration.ApplicationSettingsBase {
+        private static object syncObject = new object();
+        private static CallLongRunningComponents.Settings defaultInstance;
+
+        public Settings() {
+        }
+        
+        /// <summary>
+        /// Double-checked lock: the inner null test stops two threads that both passed the outer
+        /// test from creating two instances.
+        /// </summary>
+        public static Settings DefaultInstance {
+            get {
+                if ((Settings.defaultInstance == null)) {
+                    System.Threading.Monitor.Enter(CallLongRunningComponents.Settings.syncObject);
+                    try {
+                        if ((CallLongRunningComponents.Settings.defaultInstance == null)) {
+                            CallLongRunningComponents.Settings.defaultInstance = new CallLongRunningComponents.Settings();
+                        }
+                    }
+                    finally {
+                        // In finally so that a throwing constructor does not leave the lock held.
+                        System.Threading.Monitor.Exit(CallLongRunningComponents.Settings.syncObject);
+                    }
+                }
+                return CallLongRunningComponents.Settings.defaultInstance;
+            }
+        }
+    }
+}
