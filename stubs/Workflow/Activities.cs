@@ -301,7 +301,7 @@ namespace System.Workflow.Activities
             }
         }
 
-        private static Activity Find(CompositeActivity scope, string name)
+        internal static Activity Find(CompositeActivity scope, string name)
         {
             foreach (Activity child in scope.Activities)
             {

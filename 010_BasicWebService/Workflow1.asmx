@@ -1,0 +1,1 @@
+<%@ WebService Class="BasicWebService.Workflow1_WebService" %>

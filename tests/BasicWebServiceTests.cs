@@ -1,0 +1,56 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using Xunit;
+
+namespace Tests
+{
+    public class BasicWebServiceTests
+    {
+        [Fact]
+        public void AddAnswersTheSum()
+        {
+            using (new Site())
+            {
+                Assert.True(Add("2", "3").Contains("<AddResult>5</AddResult>"));
+                Assert.True(Add("-4", "10").Contains("<AddResult>6</AddResult>"));
+            }
+        }
+
+        [Fact]
+        public void AnArgumentThatIsNoNumberGetsASoapFault()
+        {
+            using (new Site())
+            {
+                string fault = null;
+                try { Add("x", "3"); }
+                catch (WebException e) { fault = new StreamReader(e.Response.GetResponseStream()).ReadToEnd(); }
+                Assert.True(fault != null && fault.Contains("<soap:Fault>"), fault);
+            }
+        }
+
+        static string Add(string a, string b)
+        {
+            using (var web = new WebClient())
+            {
+                web.Headers[HttpRequestHeader.ContentType] = "text/xml; charset=utf-8";
+                web.Headers["SOAPAction"] = "\"http://tempuri.org/Add\"";
+                return web.UploadString("http://localhost:10021/Workflow1.asmx",
+                    "<?xml version=\"1.0\" encoding=\"utf-8\"?><soap:Envelope xmlns:soap=\"http://schemas.xmlsoap.org/soap/envelope/\"><soap:Body>" +
+                    "<Add xmlns=\"http://tempuri.org/\"><a>" + a + "</a><b>" + b + "</b></Add></soap:Body></soap:Envelope>");
+            }
+        }
+    }
+
+    /// <summary>The site served as README says, until disposed.</summary>
+    sealed class Site : IDisposable
+    {
+        readonly Process xsp = Process.Start(new ProcessStartInfo("mono", "stubs/Xsp4/bin/Xsp4.exe --root 010_BasicWebService --port 10021 --nonstop")
+            { WorkingDirectory = RunningProgram.Root, UseShellExecute = false, RedirectStandardOutput = true });
+
+        public Site() { Assert.StartsWith("Listening on port: 10021", xsp.StandardOutput.ReadLine()); }
+
+        public void Dispose() { xsp.Kill(); xsp.WaitForExit(); }
+    }
+}
