@@ -41,16 +41,16 @@ namespace Tests
                     "<Add xmlns=\"http://tempuri.org/\"><a>" + a + "</a><b>" + b + "</b></Add></soap:Body></soap:Envelope>");
             }
         }
-    }
 
-    /// <summary>The site served as README says, until disposed.</summary>
-    sealed class Site : IDisposable
-    {
-        readonly Process xsp = Process.Start(new ProcessStartInfo("mono", "stubs/Xsp4/bin/Xsp4.exe --root 010_BasicWebService --port 10021 --nonstop")
-            { WorkingDirectory = RunningProgram.Root, UseShellExecute = false, RedirectStandardOutput = true });
+        /// <summary>The site served as README says, until disposed.</summary>
+        sealed class Site : IDisposable
+        {
+            readonly Process xsp = Process.Start(new ProcessStartInfo("mono", "stubs/Xsp4/bin/Xsp4.exe --root 010_BasicWebService --port 10021 --nonstop")
+                { WorkingDirectory = RunningProgram.Root, UseShellExecute = false, RedirectStandardOutput = true });
 
-        public Site() { Assert.StartsWith("Listening on port: 10021", xsp.StandardOutput.ReadLine()); }
+            public Site() { Assert.StartsWith("Listening on port: 10021", xsp.StandardOutput.ReadLine()); }
 
-        public void Dispose() { xsp.Kill(); xsp.WaitForExit(); }
+            public void Dispose() { xsp.Kill(); xsp.WaitForExit(); }
+        }
     }
 }
