@@ -36,16 +36,16 @@ namespace CallLongRunningComponents
         /// Filled from receiveActivity1.Context in InitializeContext just before sending, so a
         /// value set by the caller is overwritten.
         /// </summary>
-        public static DependencyProperty contextTokenProperty = System.Workflow.ComponentModel.DependencyProperty.Register("contextToken", typeof(System.Collections.Generic.IDictionary<System.Xml.XmlQualifiedName, string>), typeof(CallLongRunningComponents.CourseGrainedEncapsulate));
+        public static DependencyProperty contextTokenProperty = System.Workflow.ComponentModel.DependencyProperty.Register("contextToken", typeof(System.Collections.Generic.IDictionary<string, string>), typeof(CallLongRunningComponents.CourseGrainedEncapsulate));
 
         [System.ComponentModel.DesignerSerializationVisibility(System.ComponentModel.DesignerSerializationVisibility.Visible)]
         [System.ComponentModel.Browsable(true)]
         [System.ComponentModel.Category("Parameters")]
-        public System.Collections.Generic.IDictionary<System.Xml.XmlQualifiedName, string> contextToken
+        public System.Collections.Generic.IDictionary<string, string> contextToken
         {
             get
             {
-                return ((System.Collections.Generic.IDictionary<System.Xml.XmlQualifiedName, string>)(base.GetValue(CallLongRunningComponents.CourseGrainedEncapsulate.contextTokenProperty)));
+                return ((System.Collections.Generic.IDictionary<string, string>)(base.GetValue(CallLongRunningComponents.CourseGrainedEncapsulate.contextTokenProperty)));
             }
             set
             {

@@ -60,7 +60,7 @@ namespace CallLongRunningComponents
         [System.ComponentModel.Description("Context")]
         [System.ComponentModel.Category("Context Category")]
 
-        public System.Collections.Generic.IDictionary<System.Xml.XmlQualifiedName, string> Context
+        public System.Collections.Generic.IDictionary<string, string> Context
         {
             get
             {

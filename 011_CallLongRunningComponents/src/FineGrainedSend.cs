@@ -37,11 +37,11 @@ namespace CallLongRunningComponents
         [System.ComponentModel.Browsable(true)]
         [System.ComponentModel.Category("Parameters")]
         [System.ComponentModel.DesignerSerializationVisibility(System.ComponentModel.DesignerSerializationVisibility.Visible)]
-        public System.Collections.Generic.IDictionary<System.Xml.XmlQualifiedName, string> contextToken
+        public System.Collections.Generic.IDictionary<string, string> contextToken
         {
             get
             {
-                return ((System.Collections.Generic.IDictionary<System.Xml.XmlQualifiedName, string>)(base.GetValue(CallLongRunningComponents.FineGrainedSend.contextTokenProperty)));
+                return ((System.Collections.Generic.IDictionary<string, string>)(base.GetValue(CallLongRunningComponents.FineGrainedSend.contextTokenProperty)));
             }
             set
             {
@@ -53,7 +53,7 @@ namespace CallLongRunningComponents
         /// Registered under the name "contextToken", which is also the Path of the send binding, so
         /// renaming one without the other breaks the binding.
         /// </summary>
-        public static DependencyProperty contextTokenProperty = System.Workflow.ComponentModel.DependencyProperty.Register("contextToken", typeof(System.Collections.Generic.IDictionary<System.Xml.XmlQualifiedName, string>), typeof(CallLongRunningComponents.FineGrainedSend));
+        public static DependencyProperty contextTokenProperty = System.Workflow.ComponentModel.DependencyProperty.Register("contextToken", typeof(System.Collections.Generic.IDictionary<string, string>), typeof(CallLongRunningComponents.FineGrainedSend));
         [System.ComponentModel.DesignerSerializationVisibility(System.ComponentModel.DesignerSerializationVisibility.Visible)]
         [System.ComponentModel.Category("Parameters")]
         [System.ComponentModel.Browsable(true)]

@@ -65,26 +65,27 @@ namespace System.Workflow.ComponentModel
 
         internal object GetRuntimeValue(Activity from)
         {
-            Activity target = Target(from);
+            Activity target = Find(from, Name);
             return target.GetType().GetProperty(Path).GetValue(target, null);
         }
 
         internal void SetRuntimeValue(Activity from, object value)
         {
-            Activity target = Target(from);
+            Activity target = Find(from, Name);
             target.GetType().GetProperty(Path).SetValue(target, value, null);
         }
 
-        private Activity Target(Activity from)
+        /// <summary>The nearest of from and its parents that has the name, as its Name or type name.</summary>
+        internal static Activity Find(Activity from, string name)
         {
             for (Activity a = from; a != null; a = a.Parent)
             {
-                if (a.Name == Name || a.GetType().Name == Name)
+                if (a.Name == name || a.GetType().Name == name)
                 {
                     return a;
                 }
             }
-            throw new InvalidOperationException("No activity named " + Name + " encloses " + (from == null ? "the binding" : from.Name));
+            throw new InvalidOperationException("No activity named " + name + " encloses " + (from == null ? "the binding" : from.Name));
         }
     }
 

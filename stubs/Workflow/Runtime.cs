@@ -173,7 +173,8 @@ namespace System.Workflow.Runtime
         private readonly Dictionary<string, SynchronizationScopeActivity> handles = new Dictionary<string, SynchronizationScopeActivity>();
         private readonly List<SynchronizationScopeActivity> blocked = new List<SynchronizationScopeActivity>();
         private readonly List<Activity> compensatable = new List<Activity>();
-        private readonly List<Action> closing = new List<Action>();
+        internal readonly Dictionary<string, object> channels = new Dictionary<string, object>();
+        internal readonly Dictionary<Tuple<Activity, string>, string> conversations = new Dictionary<Tuple<Activity, string>, string>();
         private bool running;
         private bool ended;
 
@@ -326,12 +327,6 @@ namespace System.Workflow.Runtime
             compensatable.Add(activity);
         }
 
-        /// <summary>Runs when the workflow ends, as a send's channel is closed then.</summary>
-        internal void OnEnd(Action action)
-        {
-            closing.Add(action);
-        }
-
         internal void Complete()
         {
             End(null);
@@ -359,10 +354,6 @@ namespace System.Workflow.Runtime
             lock (work)
             {
                 ended = true;
-            }
-            foreach (Action action in closing)
-            {
-                action();
             }
             runtime.Ended(this, exception);
         }
