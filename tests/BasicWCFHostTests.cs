@@ -19,8 +19,8 @@ namespace Tests
                     }
                 }
                 host.WaitFor("Fired off by wcf call, payload: Hello World");
-                string started = host.Lines[host.WaitFor(" with value Hello WCF World")];
-                string over = host.Lines[host.WaitFor("Message Received, Workflow ")];
+                string started = host.Line(" with value Hello WCF World");
+                string over = host.Line("Message Received, Workflow ");
                 Assert.Equal(started.Split(' ')[2], over.Split(' ')[3]);
                 host.WaitFor("After Delay, wf ID ");
             }

@@ -174,6 +174,7 @@ namespace System.Workflow.Runtime
         private readonly List<SynchronizationScopeActivity> blocked = new List<SynchronizationScopeActivity>();
         private readonly List<Activity> compensatable = new List<Activity>();
         internal readonly Dictionary<string, object> channels = new Dictionary<string, object>();
+        internal readonly Dictionary<string, System.Threading.Tasks.Task> sending = new Dictionary<string, System.Threading.Tasks.Task>();
         internal readonly Dictionary<Tuple<Activity, string>, string> conversations = new Dictionary<Tuple<Activity, string>, string>();
         private bool running;
         private bool ended;

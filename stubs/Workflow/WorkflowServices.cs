@@ -9,6 +9,7 @@ using System.ServiceModel.Channels;
 using System.ServiceModel.Description;
 using System.ServiceModel.Dispatcher;
 using System.Threading;
+using System.Threading.Tasks;
 using System.Workflow.ComponentModel;
 using System.Workflow.Runtime;
 
@@ -109,9 +110,11 @@ namespace System.Workflow.Activities
             {
                 // Mono's HTTP transport answers a one-way message only once the service has run
                 // the operation, where .NET answers as soon as the message is taken: so a one-way
-                // send does not hold the instance.
+                // send does not hold the instance. The sends of one channel go out in order.
                 WorkflowInstance instance = Instance;
-                ThreadPool.QueueUserWorkItem(delegate
+                Task previous;
+                instance.sending.TryGetValue(ChannelToken.Name, out previous);
+                instance.sending[ChannelToken.Name] = (previous ?? Task.FromResult(0)).ContinueWith(delegate
                 {
                     try
                     {

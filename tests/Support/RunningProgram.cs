@@ -67,6 +67,13 @@ namespace Tests
             }
         }
 
+        /// <summary>Waits until a line holds the text and returns that line.</summary>
+        public string Line(string text, int seconds = 30, int from = 0)
+        {
+            int index = WaitFor(text, seconds, from);
+            lock (lines) return lines[index];
+        }
+
         public void Send(string text)
         {
             process.StandardInput.Write(text);
