@@ -278,7 +278,7 @@ namespace System.Workflow.Activities
                 Close();
                 return;
             }
-            StateActivity state = (StateActivity)Find(this, stateName);
+            StateActivity state = (StateActivity)Find(stateName);
             foreach (Activity step in state.Activities)
             {
                 if (step is StateInitializationActivity)
@@ -299,19 +299,6 @@ namespace System.Workflow.Activities
                     Instance.Enqueue(step.Run);
                 }
             }
-        }
-
-        internal static Activity Find(CompositeActivity scope, string name)
-        {
-            foreach (Activity child in scope.Activities)
-            {
-                Activity found = child.Name == name ? child : child is CompositeActivity ? Find((CompositeActivity)child, name) : null;
-                if (found != null)
-                {
-                    return found;
-                }
-            }
-            return null;
         }
     }
 }

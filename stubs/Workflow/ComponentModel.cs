@@ -266,6 +266,20 @@ namespace System.Workflow.ComponentModel
         {
         }
 
+        /// <summary>The descendant of that name.</summary>
+        internal Activity Find(string name)
+        {
+            foreach (Activity child in activities)
+            {
+                Activity found = child.Name == name ? child : child is CompositeActivity ? ((CompositeActivity)child).Find(name) : null;
+                if (found != null)
+                {
+                    return found;
+                }
+            }
+            return null;
+        }
+
         internal override Activity Clone()
         {
             CompositeActivity copy = (CompositeActivity)base.Clone();
@@ -368,6 +382,34 @@ namespace System.Workflow.ComponentModel
                 }
             }
             return null;
+        }
+
+        /// <summary>The arguments of a call to the method, from the bindings named as its parameters.</summary>
+        internal object[] Arguments(System.Reflection.MethodInfo method)
+        {
+            System.Reflection.ParameterInfo[] parameters = method.GetParameters();
+            object[] arguments = new object[parameters.Length];
+            for (int i = 0; i < parameters.Length; i++)
+            {
+                WorkflowParameterBinding binding = Find(parameters[i].Name);
+                Type type = parameters[i].ParameterType;
+                arguments[i] = binding != null ? binding.Value : type.IsValueType ? Activator.CreateInstance(type) : null;
+            }
+            return arguments;
+        }
+
+        /// <summary>Hands the arguments of a call to the method to the bindings named as its parameters.</summary>
+        internal void Receive(System.Reflection.MethodInfo method, object[] arguments)
+        {
+            System.Reflection.ParameterInfo[] parameters = method.GetParameters();
+            for (int i = 0; i < parameters.Length; i++)
+            {
+                WorkflowParameterBinding binding = Find(parameters[i].Name);
+                if (binding != null)
+                {
+                    binding.Value = arguments[i];
+                }
+            }
         }
 
         protected override void InsertItem(int index, WorkflowParameterBinding item)

@@ -38,12 +38,12 @@ namespace System.Workflow.Activities
                 throw new NotSupportedException("Only activating calls: the instance of a later call is not looked up");
             }
             WorkflowInstance instance = runtime.CreateWorkflow(workflowType);
-            WebServiceCall call = new WebServiceCall(parameters);
+            ServiceRequest call = new ServiceRequest(parameters);
             EventHandler<WorkflowTerminatedEventArgs> terminated = delegate(object sender, WorkflowTerminatedEventArgs e)
             {
                 if (e.WorkflowInstance == instance)
                 {
-                    call.Answer(null, e.Exception);
+                    call.Fail(e.Exception);
                 }
             };
             runtime.WorkflowTerminated += terminated;
@@ -51,38 +51,12 @@ namespace System.Workflow.Activities
             {
                 instance.Deliver(WebServiceInputActivity.QueueName(interfaceType, methodName), call);
                 instance.Start();
-                call.answered.WaitOne();
+                return (object[])call.Result();
             }
             finally
             {
                 runtime.WorkflowTerminated -= terminated;
             }
-            if (call.fault != null)
-            {
-                throw call.fault;
-            }
-            return call.results;
-        }
-    }
-
-    /// <summary>One web method call: its parameters, and its answer once the workflow gives it.</summary>
-    internal sealed class WebServiceCall
-    {
-        internal readonly object[] parameters;
-        internal readonly ManualResetEvent answered = new ManualResetEvent(false);
-        internal object[] results;
-        internal Exception fault;
-
-        internal WebServiceCall(object[] parameters)
-        {
-            this.parameters = parameters;
-        }
-
-        internal void Answer(object[] results, Exception fault)
-        {
-            this.results = results;
-            this.fault = fault;
-            answered.Set();
         }
     }
 
@@ -93,7 +67,7 @@ namespace System.Workflow.Activities
     public sealed class WebServiceInputActivity : Activity
     {
         private readonly WorkflowParameterBindingCollection parameterBindings;
-        internal WebServiceCall call;
+        internal ServiceRequest call;
 
         public WebServiceInputActivity()
         {
@@ -120,16 +94,8 @@ namespace System.Workflow.Activities
         {
             Instance.Wait(QueueName(InterfaceType, MethodName), delegate(object item)
             {
-                call = (WebServiceCall)item;
-                ParameterInfo[] parameters = InterfaceType.GetMethod(MethodName).GetParameters();
-                for (int i = 0; i < parameters.Length; i++)
-                {
-                    WorkflowParameterBinding binding = parameterBindings.Find(parameters[i].Name);
-                    if (binding != null)
-                    {
-                        binding.Value = call.parameters[i];
-                    }
-                }
+                call = (ServiceRequest)item;
+                parameterBindings.Receive(InterfaceType.GetMethod(MethodName), call.Arguments);
                 Close();
             });
             return ActivityExecutionStatus.Executing;
@@ -155,13 +121,13 @@ namespace System.Workflow.Activities
 
         protected override ActivityExecutionStatus Execute(ActivityExecutionContext executionContext)
         {
-            WebServiceInputActivity input = (WebServiceInputActivity)StateMachineWorkflowActivity.Find((CompositeActivity)Root, InputActivityName);
+            WebServiceInputActivity input = (WebServiceInputActivity)((CompositeActivity)Root).Find(InputActivityName);
             List<object> results = new List<object>();
             if (input.InterfaceType.GetMethod(input.MethodName).ReturnType != typeof(void))
             {
                 results.Add(parameterBindings.Find("(ReturnValue)").Value);
             }
-            input.call.Answer(results.ToArray(), null);
+            input.call.Answer(results.ToArray());
             return ActivityExecutionStatus.Closed;
         }
     }

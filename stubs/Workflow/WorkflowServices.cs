@@ -98,13 +98,7 @@ namespace System.Workflow.Activities
                 BeforeSend(this, new SendActivityEventArgs());
             }
             MethodInfo operation = ServiceOperationInfo.Method;
-            ParameterInfo[] parameters = operation.GetParameters();
-            object[] arguments = new object[parameters.Length];
-            for (int i = 0; i < parameters.Length; i++)
-            {
-                WorkflowParameterBinding binding = ParameterBindings.Find(parameters[i].Name);
-                arguments[i] = binding != null ? binding.Value : parameters[i].ParameterType.IsValueType ? Activator.CreateInstance(parameters[i].ParameterType) : null;
-            }
+            object[] arguments = ParameterBindings.Arguments(operation);
             object channel = Channel();
             if (operation.GetCustomAttribute<OperationContractAttribute>().IsOneWay)
             {
@@ -235,15 +229,7 @@ namespace System.Workflow.Activities
         private void Received(object item)
         {
             request = (ServiceRequest)item;
-            ParameterInfo[] parameters = ServiceOperationInfo.Method.GetParameters();
-            for (int i = 0; i < parameters.Length; i++)
-            {
-                WorkflowParameterBinding binding = ParameterBindings.Find(parameters[i].Name);
-                if (binding != null)
-                {
-                    binding.Value = request.Arguments[i];
-                }
-            }
+            ParameterBindings.Receive(ServiceOperationInfo.Method, request.Arguments);
             if (base.Execute(null) == ActivityExecutionStatus.Closed)
             {
                 Close();
@@ -258,11 +244,15 @@ namespace System.Workflow.Activities
         }
     }
 
-    /// <summary>A message handed from the service host to a waiting receive, and its answer.</summary>
+    /// <summary>
+    /// A call handed from a service host to the activity that waits for it, and the answer that its
+    /// caller waits for.
+    /// </summary>
     internal sealed class ServiceRequest
     {
         private readonly ManualResetEvent answered = new ManualResetEvent(false);
         private object result;
+        private Exception fault;
 
         internal ServiceRequest(object[] arguments)
         {
@@ -277,9 +267,19 @@ namespace System.Workflow.Activities
             answered.Set();
         }
 
+        internal void Fail(Exception exception)
+        {
+            fault = exception;
+            answered.Set();
+        }
+
         internal object Result()
         {
             answered.WaitOne();
+            if (fault != null)
+            {
+                throw fault;
+            }
             return result;
         }
     }
@@ -319,6 +319,7 @@ namespace System.ServiceModel
             implementedContracts = new Dictionary<string, ContractDescription>();
             List<string> creating = new List<string>();
             AddReceives(workflow, implementedContracts, creating);
+            // Mono's dispatcher gives a call its instance context through this behavior.
             description.Behaviors.Add(new ServiceBehaviorAttribute());
             description.Behaviors.Add(new WorkflowRuntimeBehavior(workflowType, creating));
             return description;
