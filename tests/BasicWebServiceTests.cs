@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics;
 using System.IO;
 using System.Net;
 using Xunit;
@@ -11,7 +10,7 @@ namespace Tests
         [Fact]
         public void AddAnswersTheSum()
         {
-            using (new Site())
+            using (Site())
             {
                 Assert.True(Add("2", "3").Contains("<AddResult>5</AddResult>"));
                 Assert.True(Add("-4", "10").Contains("<AddResult>6</AddResult>"));
@@ -21,7 +20,7 @@ namespace Tests
         [Fact]
         public void AnArgumentThatIsNoNumberGetsASoapFault()
         {
-            using (new Site())
+            using (Site())
             {
                 string fault = null;
                 try { Add("x", "3"); }
@@ -42,15 +41,12 @@ namespace Tests
             }
         }
 
-        /// <summary>The site served as README says, until disposed.</summary>
-        sealed class Site : IDisposable
+        /// <summary>The site served as README says.</summary>
+        static RunningProgram Site()
         {
-            readonly Process xsp = Process.Start(new ProcessStartInfo("mono", "stubs/Xsp4/bin/Xsp4.exe --root 010_BasicWebService --port 10021 --nonstop")
-                { WorkingDirectory = RunningProgram.Root, UseShellExecute = false, RedirectStandardOutput = true });
-
-            public Site() { Assert.StartsWith("Listening on port: 10021", xsp.StandardOutput.ReadLine()); }
-
-            public void Dispose() { xsp.Kill(); xsp.WaitForExit(); }
+            var site = new RunningProgram("stubs/Xsp4/bin/Xsp4.exe", RunningProgram.Root, arguments: "--root 010_BasicWebService --port 10021");
+            site.WaitFor("Listening on port: 10021");
+            return site;
         }
     }
 }

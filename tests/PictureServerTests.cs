@@ -47,14 +47,17 @@ namespace Tests
         }
 
         [Fact]
-        public void SendsNoStreamForANameOutsideItsFolder()
+        public void SendsNoStreamForANameOutsideItsFolderOrMissing()
         {
             Serve((server, dir) =>
             {
                 File.WriteAllText(Path.Combine(dir, "outside.jpg"), "outside");
                 // The server returns no stream and answers with an empty body; Mono's client fails reading it.
-                try { server.GetPicture("../outside.jpg"); Assert.Fail("no error"); }
-                catch (NullReferenceException) { }
+                foreach (string name in new[] { "../outside.jpg", "missing.jpg" })
+                {
+                    try { server.GetPicture(name); Assert.Fail("no error for " + name); }
+                    catch (NullReferenceException) { }
+                }
             });
         }
     }

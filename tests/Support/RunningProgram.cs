@@ -21,12 +21,12 @@ namespace Tests
         readonly Process process;
         readonly List<string> lines = new List<string>();
 
-        public RunningProgram(string exe, string workingDirectory = null, bool terminal = false)
+        public RunningProgram(string exe, string workingDirectory = null, bool terminal = false, string arguments = "")
         {
             string path = Path.Combine(Root, exe);
             var info = terminal
                 ? new ProcessStartInfo("script", "-qfec \"mono '" + path + "'\" /dev/null")
-                : new ProcessStartInfo("mono", "'" + path + "'");
+                : new ProcessStartInfo("mono", "'" + path + "' " + arguments);
             info.WorkingDirectory = workingDirectory ?? Path.GetDirectoryName(path);
             info.UseShellExecute = false;
             info.RedirectStandardInput = true;
