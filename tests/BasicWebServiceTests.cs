@@ -12,8 +12,8 @@ namespace Tests
         {
             using (Site())
             {
-                Assert.True(Add("2", "3").Contains("<AddResult>5</AddResult>"));
-                Assert.True(Add("-4", "10").Contains("<AddResult>6</AddResult>"));
+                Assert.Contains("<AddResult>5</AddResult>", Add("2", "3"));
+                Assert.Contains("<AddResult>6</AddResult>", Add("-4", "10"));
             }
         }
 
@@ -25,7 +25,7 @@ namespace Tests
                 string fault = null;
                 try { Add("x", "3"); }
                 catch (WebException e) { fault = new StreamReader(e.Response.GetResponseStream()).ReadToEnd(); }
-                Assert.True(fault != null && fault.Contains("<soap:Fault>"), fault);
+                Assert.Contains("<soap:Fault>", fault);
             }
         }
 

@@ -82,7 +82,7 @@ namespace Tests
         public void MetadataIsPublished()
         {
             using (StartHost())
-                Assert.True(new WebClient().DownloadString(Address + "?wsdl").Contains("TakeAWhileAndTellMeLater"));
+                Assert.Contains("TakeAWhileAndTellMeLater", new WebClient().DownloadString(Address + "?wsdl"));
         }
     }
 }

@@ -15,7 +15,7 @@ namespace Tests
             {
                 site.WaitFor("Listening on port: 10020");
                 string page = web.DownloadString("http://localhost:10020/Default.aspx");
-                Assert.True(page.Contains("<script src=\"TimeService.svc/js\""), page);
+                Assert.Contains("<script src=\"TimeService.svc/js\"", page);
                 web.Headers[HttpRequestHeader.ContentType] = "application/json";
                 string json = web.UploadString("http://localhost:10020/TimeService.svc/GetTime", "{}");
                 // {"d":"<DateTime.Now in the server's culture>"}, with "/" escaped as "\/".

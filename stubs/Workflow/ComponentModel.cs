@@ -11,12 +11,7 @@ namespace System.Workflow.ComponentModel
 {
     public enum ActivityExecutionStatus
     {
-        Initialized,
         Executing,
-        Canceling,
-        Closing,
-        Compensating,
-        Faulting,
         Closed
     }
 

@@ -38,7 +38,6 @@ namespace System.Workflow.Runtime
     public class WorkflowRuntime : IDisposable
     {
         private readonly Dictionary<Guid, WorkflowInstance> instances = new Dictionary<Guid, WorkflowInstance>();
-        private readonly List<object> services = new List<object>();
 
         public event EventHandler<WorkflowCompletedEventArgs> WorkflowCompleted;
 
@@ -52,10 +51,6 @@ namespace System.Workflow.Runtime
             if (exchange != null)
             {
                 exchange.runtime = this;
-            }
-            lock (services)
-            {
-                services.Add(service);
             }
         }
 
@@ -111,21 +106,6 @@ namespace System.Workflow.Runtime
 
         public void Dispose()
         {
-        }
-
-        internal T GetService<T>() where T : class
-        {
-            lock (services)
-            {
-                foreach (object service in services)
-                {
-                    if (service is T)
-                    {
-                        return (T)service;
-                    }
-                }
-            }
-            return null;
         }
 
         internal void Ended(WorkflowInstance instance, Exception exception)
@@ -188,16 +168,6 @@ namespace System.Workflow.Runtime
         }
 
         public Guid InstanceId { get; private set; }
-
-        public WorkflowRuntime WorkflowRuntime
-        {
-            get { return runtime; }
-        }
-
-        internal Activity Root
-        {
-            get { return root; }
-        }
 
         public void Start()
         {
