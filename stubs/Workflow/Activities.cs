@@ -204,12 +204,7 @@ namespace System.Workflow.Activities
     {
         internal override void OnChildClosed(Activity child)
         {
-            Activity machine = this;
-            while (!(machine is StateMachineWorkflowActivity))
-            {
-                machine = machine.Parent;
-            }
-            ((StateMachineWorkflowActivity)machine).StateStepClosed(this);
+            ((StateMachineWorkflowActivity)Root).StateStepClosed(this);
         }
     }
 
@@ -227,12 +222,7 @@ namespace System.Workflow.Activities
 
         protected override ActivityExecutionStatus Execute(ActivityExecutionContext executionContext)
         {
-            Activity machine = Parent;
-            while (!(machine is StateMachineWorkflowActivity))
-            {
-                machine = machine.Parent;
-            }
-            ((StateMachineWorkflowActivity)machine).nextState = TargetStateName;
+            ((StateMachineWorkflowActivity)Root).nextState = TargetStateName;
             return ActivityExecutionStatus.Closed;
         }
     }
