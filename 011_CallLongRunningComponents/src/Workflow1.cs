@@ -26,7 +26,7 @@ namespace CallLongRunningComponents
         private void codeActivity2_ExecuteCode(object sender, EventArgs e)
         {
             Console.WriteLine("Done Calling 3 TakeAWhile's");
-            Console.WriteLine("Elapsed Time {0} seconds", DateTime.Now.Subtract(startTime).Seconds);
+            Console.WriteLine("Elapsed Time {0} seconds", (int)DateTime.Now.Subtract(startTime).TotalSeconds);
             Console.WriteLine("Press Enter To Continue");
             Console.ReadLine();
             // Restarted after Enter so that the time spent waiting at the console is not counted
@@ -38,7 +38,7 @@ namespace CallLongRunningComponents
         private void codeActivity3_ExecuteCode(object sender, EventArgs e)
         {
             Console.WriteLine("Done Calling 3 OneWayTakeAWhile's");
-            Console.WriteLine("Elapsed Time {0} seconds", DateTime.Now.Subtract(startTime).Seconds);
+            Console.WriteLine("Elapsed Time {0} seconds", (int)DateTime.Now.Subtract(startTime).TotalSeconds);
             startTime = DateTime.Now;
             Console.WriteLine("Press Enter To Continue");
         }

@@ -75,11 +75,22 @@ base.SetValue(CallLongRunningComponents.WorkflowWithmessaging.s3Property, value)
 
 
         /// <summary>
-        /// BeforeSend handler of sendActivity1. It changes nothing, so the context sent is whatever
-        /// b1Context already holds.
+        /// BeforeSend handler of sendActivity1. It runs inside sequenceActivity1, which owns the
+        /// context token of receiveActivity1, so the context sent is that of this branch's receive.
         /// </summary>
         private void InitializeContext1(object sender, SendActivityEventArgs e)
         {
+            b1Context = receiveActivity1.Context;
+        }
+
+        private void InitializeContext2(object sender, SendActivityEventArgs e)
+        {
+            b2Context = receiveActivity2.Context;
+        }
+
+        private void InitializeContext3(object sender, SendActivityEventArgs e)
+        {
+            b3context = receiveActivity3.Context;
         }
 
         public static DependencyProperty b1ContextProperty = DependencyProperty.Register("b1Context",
@@ -161,12 +172,8 @@ base.SetValue(CallLongRunningComponents.WorkflowWithmessaging.s3Property, value)
 
         private void codeActivity4_ExecuteCode(object sender, EventArgs e)
         {
-            // This runs before the parallel branches so that each send carries the context of its
-            // own receive. Each receive has a separate ContextToken owned by its sequence, so the
-            // three callbacks reach three different branches.
-            b1Context = receiveActivity1.Context;
-            b2Context = receiveActivity2.Context;
-            b3context = receiveActivity3.Context;
+            // Each receive has a separate ContextToken owned by its sequence, so its context is read
+            // in the BeforeSend of its branch's send and the three callbacks reach three branches.
             // Timing starts before any send, so the elapsed time covers all three round trips.
             startTime = DateTime.Now;
         }
@@ -174,9 +181,8 @@ base.SetValue(CallLongRunningComponents.WorkflowWithmessaging.s3Property, value)
 
         private void codeActivity5_ExecuteCode(object sender, EventArgs e)
         {
-            // This runs only after all three receives have completed. Seconds is the seconds part
-            // of the TimeSpan, 0 to 59, so 1 minute 5 seconds prints 5.
-            Console.WriteLine("Received Back the messages in {0} seconds", DateTime.Now.Subtract(startTime).Seconds);
+            // This runs only after all three receives have completed.
+            Console.WriteLine("Received Back the messages in {0} seconds", (int)DateTime.Now.Subtract(startTime).TotalSeconds);
         }
     }
 

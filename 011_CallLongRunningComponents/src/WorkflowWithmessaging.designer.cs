@@ -70,6 +70,7 @@ namespace CallLongRunningComponents
             this.sendActivity3.ParameterBindings.Add(branchThreeNumberBinding);
             this.sendActivity3.ParameterBindings.Add(branchThreeContextBinding);
             this.sendActivity3.ServiceOperationInfo = new System.Workflow.Activities.TypedOperationInfo(typeof(Long_Running_Work.ILongRunningWork), "TakeAWhileAndTellMeLater");
+            this.sendActivity3.BeforeSend += new System.EventHandler<System.Workflow.Activities.SendActivityEventArgs>(this.InitializeContext3);
 			// 
 			// receiveActivity2
 			// 
@@ -93,6 +94,7 @@ namespace CallLongRunningComponents
             this.sendActivity2.ParameterBindings.Add(branchTwoNumberBinding);
             this.sendActivity2.ParameterBindings.Add(branchTwoContextBinding);
             this.sendActivity2.ServiceOperationInfo = new System.Workflow.Activities.TypedOperationInfo(typeof(Long_Running_Work.ILongRunningWork), "TakeAWhileAndTellMeLater");
+            this.sendActivity2.BeforeSend += new System.EventHandler<System.Workflow.Activities.SendActivityEventArgs>(this.InitializeContext2);
 			// 
 			// receiveActivity1
 			// 
