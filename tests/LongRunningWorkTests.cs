@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Net;
+using System.Net.NetworkInformation;
 using System.ServiceModel;
 using System.Threading;
 using Long_Running_Work;
@@ -75,6 +77,11 @@ namespace Tests
                 Assert.Equal("7", reverse.Text);
                 Assert.Equal("2 i-1 c-2", reverse.Context.Count + " " + reverse.Context["instanceId"] + " " + reverse.Context["conversationId"]);
                 host.WaitFor("Need to Message Back Now 7");
+                // 001 closes its callback client, so no connection to the listener stays open.
+                Func<bool> open = () => IPGlobalProperties.GetIPGlobalProperties().GetActiveTcpConnections().Any(c => c.LocalEndPoint.Port == 10003 && c.State == TcpState.Established);
+                for (int tries = 0; tries < 100 && open(); tries++)
+                    Thread.Sleep(100);
+                Assert.False(open());
             }
         }
 

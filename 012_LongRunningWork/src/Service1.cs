@@ -44,6 +44,7 @@ namespace Long_Running_Work
             // allowed.
             cm.SetContext(context);
             client.TakeAWhileAndTellMeLaterDone(i.ToString());
+            client.Close();
         }
     }
 
