@@ -28,42 +28,42 @@ namespace CallLongRunningComponents
 			// sendActivity6
 			// 
 			this.sendActivity6.ChannelToken = new System.Workflow.Activities.ChannelToken();
-			((System.Workflow.Activities.ChannelToken)(this.sendActivity6.ChannelToken)).EndpointName = "LongRunningWork";
-			((System.Workflow.Activities.ChannelToken)(this.sendActivity6.ChannelToken)).Name = "branchThree";
+			this.sendActivity6.ChannelToken.EndpointName = "LongRunningWork";
+			this.sendActivity6.ChannelToken.Name = "branchThree";
 			this.sendActivity6.Name = "sendActivity6";
             this.sendActivity6.ServiceOperationInfo = new System.Workflow.Activities.TypedOperationInfo(typeof(Long_Running_Work.ILongRunningWork), "OneWayTakeAWhile");
 			// 
 			// sendActivity5
 			// 
 			this.sendActivity5.ChannelToken = new System.Workflow.Activities.ChannelToken();
-			((System.Workflow.Activities.ChannelToken)(this.sendActivity5.ChannelToken)).EndpointName = "LongRunningWork";
-			((System.Workflow.Activities.ChannelToken)(this.sendActivity5.ChannelToken)).Name = "branch2";
+			this.sendActivity5.ChannelToken.EndpointName = "LongRunningWork";
+			this.sendActivity5.ChannelToken.Name = "branch2";
 			this.sendActivity5.Name = "sendActivity5";
             this.sendActivity5.ServiceOperationInfo = new System.Workflow.Activities.TypedOperationInfo(typeof(Long_Running_Work.ILongRunningWork), "OneWayTakeAWhile");
 			// 
 			// sendActivity4
 			// 
 			this.sendActivity4.ChannelToken = new System.Workflow.Activities.ChannelToken();
-			((System.Workflow.Activities.ChannelToken)(this.sendActivity4.ChannelToken)).EndpointName = "LongRunningWork";
-			((System.Workflow.Activities.ChannelToken)(this.sendActivity4.ChannelToken)).Name = "branch1";
+			this.sendActivity4.ChannelToken.EndpointName = "LongRunningWork";
+			this.sendActivity4.ChannelToken.Name = "branch1";
 			this.sendActivity4.Name = "sendActivity4";
             this.sendActivity4.ServiceOperationInfo = new System.Workflow.Activities.TypedOperationInfo(typeof(Long_Running_Work.ILongRunningWork), "OneWayTakeAWhile");
 			// 
 			// sendActivity3
 			// 
-			this.sendActivity3.ChannelToken = ((System.Workflow.Activities.ChannelToken)(this.sendActivity6.ChannelToken));
+			this.sendActivity3.ChannelToken = this.sendActivity6.ChannelToken;
 			this.sendActivity3.Name = "sendActivity3";
             this.sendActivity3.ServiceOperationInfo = new System.Workflow.Activities.TypedOperationInfo(typeof(Long_Running_Work.ILongRunningWork), "TakeAWhile");
 			// 
 			// sendActivity2
 			// 
-			this.sendActivity2.ChannelToken = ((System.Workflow.Activities.ChannelToken)(this.sendActivity5.ChannelToken));
+			this.sendActivity2.ChannelToken = this.sendActivity5.ChannelToken;
 			this.sendActivity2.Name = "sendActivity2";
             this.sendActivity2.ServiceOperationInfo = new System.Workflow.Activities.TypedOperationInfo(typeof(Long_Running_Work.ILongRunningWork), "TakeAWhile");
 			// 
 			// sendActivity1
 			// 
-			this.sendActivity1.ChannelToken = ((System.Workflow.Activities.ChannelToken)(this.sendActivity4.ChannelToken));
+			this.sendActivity1.ChannelToken = this.sendActivity4.ChannelToken;
 			this.sendActivity1.Name = "sendActivity1";
             this.sendActivity1.ServiceOperationInfo = new System.Workflow.Activities.TypedOperationInfo(typeof(Long_Running_Work.ILongRunningWork), "TakeAWhile");
 			// 

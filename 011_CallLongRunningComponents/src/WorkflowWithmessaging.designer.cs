@@ -52,8 +52,8 @@ namespace CallLongRunningComponents
 			// 
 			this.receiveActivity3.Activities.Add(this.codeActivity3);
             this.receiveActivity3.ContextToken = new System.Workflow.Activities.ContextToken();
-			((System.Workflow.Activities.ContextToken)(this.receiveActivity3.ContextToken)).Name = "branchThree";
-			((System.Workflow.Activities.ContextToken)(this.receiveActivity3.ContextToken)).OwnerActivityName = "sequenceActivity3";
+			this.receiveActivity3.ContextToken.Name = "branchThree";
+			this.receiveActivity3.ContextToken.OwnerActivityName = "sequenceActivity3";
 			this.receiveActivity3.Name = "receiveActivity3";
             branchThreeResultBinding.SetBinding(System.Workflow.ComponentModel.WorkflowParameterBinding.ValueProperty, new System.Workflow.ComponentModel.ActivityBind("WorkflowWithmessaging", "s3"));
             this.receiveActivity3.ParameterBindings.Add(branchThreeResultBinding);
@@ -62,8 +62,8 @@ namespace CallLongRunningComponents
 			// sendActivity3
 			// 
 			this.sendActivity3.ChannelToken = new System.Workflow.Activities.ChannelToken();
-			((System.Workflow.Activities.ChannelToken)(this.sendActivity3.ChannelToken)).EndpointName = "LongRunningWork";
-			((System.Workflow.Activities.ChannelToken)(this.sendActivity3.ChannelToken)).Name = "branch3";
+			this.sendActivity3.ChannelToken.EndpointName = "LongRunningWork";
+			this.sendActivity3.ChannelToken.Name = "branch3";
 			this.sendActivity3.Name = "sendActivity3";
             branchThreeNumberBinding.Value = 3;
             branchThreeContextBinding.SetBinding(System.Workflow.ComponentModel.WorkflowParameterBinding.ValueProperty, new System.Workflow.ComponentModel.ActivityBind("WorkflowWithmessaging", "b3context"));
@@ -76,8 +76,8 @@ namespace CallLongRunningComponents
 			// 
 			this.receiveActivity2.Activities.Add(this.codeActivity2);
             this.receiveActivity2.ContextToken = new System.Workflow.Activities.ContextToken();
-			((System.Workflow.Activities.ContextToken)(this.receiveActivity2.ContextToken)).Name = "branchTwo";
-			((System.Workflow.Activities.ContextToken)(this.receiveActivity2.ContextToken)).OwnerActivityName = "sequenceActivity2";
+			this.receiveActivity2.ContextToken.Name = "branchTwo";
+			this.receiveActivity2.ContextToken.OwnerActivityName = "sequenceActivity2";
 			this.receiveActivity2.Name = "receiveActivity2";
             branchTwoResultBinding.SetBinding(System.Workflow.ComponentModel.WorkflowParameterBinding.ValueProperty, new System.Workflow.ComponentModel.ActivityBind("WorkflowWithmessaging", "s2"));
             this.receiveActivity2.ParameterBindings.Add(branchTwoResultBinding);
@@ -86,8 +86,8 @@ namespace CallLongRunningComponents
 			// sendActivity2
 			// 
 			this.sendActivity2.ChannelToken = new System.Workflow.Activities.ChannelToken();
-			((System.Workflow.Activities.ChannelToken)(this.sendActivity2.ChannelToken)).EndpointName = "LongRunningWork";
-			((System.Workflow.Activities.ChannelToken)(this.sendActivity2.ChannelToken)).Name = "branch2";
+			this.sendActivity2.ChannelToken.EndpointName = "LongRunningWork";
+			this.sendActivity2.ChannelToken.Name = "branch2";
 			this.sendActivity2.Name = "sendActivity2";
             branchTwoNumberBinding.Value = 2;
             branchTwoContextBinding.SetBinding(System.Workflow.ComponentModel.WorkflowParameterBinding.ValueProperty, new System.Workflow.ComponentModel.ActivityBind("WorkflowWithmessaging", "b2Context"));
@@ -100,8 +100,8 @@ namespace CallLongRunningComponents
 			// 
 			this.receiveActivity1.Activities.Add(this.codeActivity1);
             this.receiveActivity1.ContextToken = new System.Workflow.Activities.ContextToken();
-			((System.Workflow.Activities.ContextToken)(this.receiveActivity1.ContextToken)).Name = "branchOne";
-			((System.Workflow.Activities.ContextToken)(this.receiveActivity1.ContextToken)).OwnerActivityName = "sequenceActivity1";
+			this.receiveActivity1.ContextToken.Name = "branchOne";
+			this.receiveActivity1.ContextToken.OwnerActivityName = "sequenceActivity1";
 			this.receiveActivity1.Name = "receiveActivity1";
             branchOneResultBinding.SetBinding(System.Workflow.ComponentModel.WorkflowParameterBinding.ValueProperty, new System.Workflow.ComponentModel.ActivityBind("WorkflowWithmessaging", "s1"));
             this.receiveActivity1.ParameterBindings.Add(branchOneResultBinding);
@@ -110,8 +110,8 @@ namespace CallLongRunningComponents
 			// sendActivity1
 			// 
 			this.sendActivity1.ChannelToken = new System.Workflow.Activities.ChannelToken();
-			((System.Workflow.Activities.ChannelToken)(this.sendActivity1.ChannelToken)).EndpointName = "LongRunningWork";
-			((System.Workflow.Activities.ChannelToken)(this.sendActivity1.ChannelToken)).Name = "branch1";
+			this.sendActivity1.ChannelToken.EndpointName = "LongRunningWork";
+			this.sendActivity1.ChannelToken.Name = "branch1";
 			this.sendActivity1.Name = "sendActivity1";
             branchOneContextBinding.SetBinding(System.Workflow.ComponentModel.WorkflowParameterBinding.ValueProperty, new System.Workflow.ComponentModel.ActivityBind("WorkflowWithmessaging", "b1Context"));
             branchOneNumberBinding.Value = 1;
