@@ -13,15 +13,10 @@ namespace CallLongRunningComponents {
         public static Settings DefaultInstance {
             get {
                 if ((Settings.defaultInstance == null)) {
-                    System.Threading.Monitor.Enter(CallLongRunningComponents.Settings.syncObject);
-                    try {
+                    lock (CallLongRunningComponents.Settings.syncObject) {
                         if ((CallLongRunningComponents.Settings.defaultInstance == null)) {
                             CallLongRunningComponents.Settings.defaultInstance = new CallLongRunningComponents.Settings();
                         }
-                    }
-                    finally {
-                        // In finally so that a throwing constructor does not leave the lock held.
-                        System.Threading.Monitor.Exit(CallLongRunningComponents.Settings.syncObject);
                     }
                 }
                 return CallLongRunningComponents.Settings.defaultInstance;
