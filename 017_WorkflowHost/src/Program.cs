@@ -113,7 +113,6 @@ namespace WorkflowHost
         }
 	
 	private static void HandleClientReturn(IAsyncResult result) {
-	    var origVal = (String) result.AsyncState;
 	    var returnVal = lrwc.EndTakeAWhile(result);
 
 	    Console.WriteLine("received {0}", returnVal);
